@@ -102,4 +102,84 @@ namespace ServiceReference
             BKRegistration = 0,
         }
     }
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.1.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="ServiceReference.BKReg")]
+    public interface BKReg
+    {
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/BKReg/Registration", ReplyAction="http://tempuri.org/BKReg/RegistrationResponse")]
+        System.Threading.Tasks.Task<ServiceReference.RegistrationResponse> RegistrationAsync(ServiceReference.RegistrationRequest request);
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/BKReg/CheckLicense", ReplyAction="http://tempuri.org/BKReg/CheckLicenseResponse")]
+        System.Threading.Tasks.Task<ServiceReference.CheckLicenseResponse> CheckLicenseAsync(ServiceReference.CheckLicenseRequest request);
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/BKReg/CheckUpdates", ReplyAction="http://tempuri.org/BKReg/CheckUpdatesResponse")]
+        System.Threading.Tasks.Task<ServiceReference.CheckUpdatesResponse> CheckUpdatesAsync(ServiceReference.CheckUpdatesRequest request);
+    }
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.1.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="Registration", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class RegistrationRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public ServiceReference.ReqInputParam request;
+    }
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.1.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="RegistrationResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class RegistrationResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string response;
+    }
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.1.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CheckLicense", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class CheckLicenseRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public ServiceReference.ReqInputParam request;
+    }
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.1.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CheckLicenseResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class CheckLicenseResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string response;
+    }
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.1.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CheckUpdates", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class CheckUpdatesRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public ServiceReference.ReqInputParam request;
+    }
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.1.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CheckUpdatesResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class CheckUpdatesResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string response;
+    }
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.1.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ReqInputParam", Namespace="http://schemas.datacontract.org/2004/07/BKRegistration")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/BKRegistration")]
+    public partial class ReqInputParam
+    {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Email { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Flag { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string HDSr { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int IntFlag { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LicKey { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MCSr { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ProdName { get; set; }
+    }
 }
