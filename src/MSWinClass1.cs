@@ -12,24 +12,24 @@ namespace MacMBoxExport
         public async Task<string> DllFunc(string one, string two, string three, string four)
         {
             SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(636));
-            string str = EmbeddedStringReader.ReadString(667);
+            string mode = EmbeddedStringReader.ReadString(667);
             ReqInputParam reqInputParam = new ReqInputParam();
-            ADInputParam aDInputParam = new ADInputParam();
+            ADInputParam adInputParam = new ADInputParam();
             try
             {
                 if (one != null && one.Length > EmbeddedDataReader.ReadInt32(144))
                 {
-                    str = one;
+                    mode = one;
                 }
                 else
                 {
                     return EmbeddedStringReader.ReadString(670);
                 }
-                if (str == EmbeddedStringReader.ReadString(675))
+                if (mode == EmbeddedStringReader.ReadString(675))
                 {
                     if (two != null && two.Length > EmbeddedDataReader.ReadInt32(148))
                     {
-                        aDInputParam.Email1 = two;
+                        adInputParam.Email1 = two;
                     }
                     else
                     {
@@ -37,7 +37,7 @@ namespace MacMBoxExport
                     }
                     if (three != null && three.Length > EmbeddedDataReader.ReadInt32(152))
                     {
-                        aDInputParam.Email2 = three;
+                        adInputParam.Email2 = three;
                     }
                     else
                     {
@@ -53,12 +53,12 @@ namespace MacMBoxExport
                         Namespace = EmbeddedStringReader.ReadString(701)
                     };
                     EndpointAddress address = new EndpointAddress(EmbeddedStringReader.ReadString(82));
-                    MSadClient mSadClient = new MSadClient(binding, address);
+                    MSadClient msadClient = new MSadClient(binding, address);
                     GetTenResponse tenResponse;
                     try
                     {
                         SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(800));
-                        tenResponse = await mSadClient.GetTenAsync(aDInputParam);
+                        tenResponse = await msadClient.GetTenAsync(adInputParam);
                         SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(821));
                     }
                     catch (Exception ex)
@@ -74,10 +74,10 @@ namespace MacMBoxExport
                             return tenResponse.response;
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
-                        string msgErr2 = string.Format(EmbeddedStringReader.ReadString(524), ex2);
-                        SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr2 + EmbeddedStringReader.ReadString(838));
+                        string msgErr = string.Format(EmbeddedStringReader.ReadString(524), ex);
+                        SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr + EmbeddedStringReader.ReadString(838));
                         return EmbeddedStringReader.ReadString(878);
                     }
                 }
@@ -109,10 +109,10 @@ namespace MacMBoxExport
                     }
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
-                string msgErr3 = string.Format(EmbeddedStringReader.ReadString(524), ex3);
-                SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr3 + EmbeddedStringReader.ReadString(900));
+                string msgErr = string.Format(EmbeddedStringReader.ReadString(524), ex);
+                SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr + EmbeddedStringReader.ReadString(900));
                 return EmbeddedStringReader.ReadString(927);
             }
             try
@@ -146,13 +146,13 @@ namespace MacMBoxExport
                 reqInputParam.Flag = "";
                 reqInputParam.MCSr = macUID;
             }
-            catch (Exception ex4)
+            catch (Exception ex)
             {
-                string msgErr4 = string.Format(EmbeddedStringReader.ReadString(524), ex4);
-                SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr4 + EmbeddedStringReader.ReadString(958));
+                string msgErr = string.Format(EmbeddedStringReader.ReadString(524), ex);
+                SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr + EmbeddedStringReader.ReadString(958));
                 return EmbeddedStringReader.ReadString(985);
             }
-            if (str == EmbeddedStringReader.ReadString(667))
+            if (mode == EmbeddedStringReader.ReadString(667))
             {
                 try
                 {
@@ -174,10 +174,10 @@ namespace MacMBoxExport
                         regResp = await client.RegistrationAsync(reqInputParam);
                         SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(1117));
                     }
-                    catch (Exception ex5)
+                    catch (Exception ex)
                     {
-                        string msgErr5 = string.Format(EmbeddedStringReader.ReadString(524), ex5);
-                        SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr5 + EmbeddedStringReader.ReadString(1132));
+                        string msgErr = string.Format(EmbeddedStringReader.ReadString(524), ex);
+                        SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr + EmbeddedStringReader.ReadString(1132));
                         return EmbeddedStringReader.ReadString(1159);
                     }
                     string result = EmbeddedStringReader.ReadString(667);
@@ -220,14 +220,14 @@ namespace MacMBoxExport
                     SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(1207));
                     return result;
                 }
-                catch (Exception ex6)
+                catch (Exception ex)
                 {
-                    string msgErr6 = string.Format(EmbeddedStringReader.ReadString(524), ex6);
-                    SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr6 + EmbeddedStringReader.ReadString(1234));
+                    string msgErr = string.Format(EmbeddedStringReader.ReadString(524), ex);
+                    SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr + EmbeddedStringReader.ReadString(1234));
                     return EmbeddedStringReader.ReadString(1261);
                 }
             }
-            if (str == EmbeddedStringReader.ReadString(1190))
+            if (mode == EmbeddedStringReader.ReadString(1190))
             {
                 try
                 {
@@ -242,52 +242,52 @@ namespace MacMBoxExport
                     };
                     EndpointAddress checkAddress = new EndpointAddress(EmbeddedStringReader.ReadString(197));
                     BKRegClient client = new BKRegClient(checkBinding, checkAddress);
-                    CheckLicenseResponse regResp2;
+                    CheckLicenseResponse checkResp;
                     try
                     {
                         SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(1266));
-                        regResp2 = await client.CheckLicenseAsync(reqInputParam);
+                        checkResp = await client.CheckLicenseAsync(reqInputParam);
                         SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(1285));
                     }
-                    catch (Exception ex7)
+                    catch (Exception ex)
                     {
-                        string msgErr7 = string.Format(EmbeddedStringReader.ReadString(524), ex7);
-                        SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr7 + EmbeddedStringReader.ReadString(1300));
+                        string msgErr = string.Format(EmbeddedStringReader.ReadString(524), ex);
+                        SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr + EmbeddedStringReader.ReadString(1300));
                         return EmbeddedStringReader.ReadString(1327);
                     }
-                    string result2 = EmbeddedStringReader.ReadString(667);
-                    if (regResp2 != null)
+                    string result = EmbeddedStringReader.ReadString(667);
+                    if (checkResp != null)
                     {
                         SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(1332));
-                        string response2 = regResp2.response;
-                        if (response2 == EmbeddedStringReader.ReadString(1187))
+                        string response = checkResp.response;
+                        if (response == EmbeddedStringReader.ReadString(1187))
                         {
-                            result2 = EmbeddedStringReader.ReadString(1187);
+                            result = EmbeddedStringReader.ReadString(1187);
                         }
-                        else if (response2 == EmbeddedStringReader.ReadString(667))
+                        else if (response == EmbeddedStringReader.ReadString(667))
                         {
-                            result2 = EmbeddedStringReader.ReadString(667);
+                            result = EmbeddedStringReader.ReadString(667);
                         }
-                        else if (response2 == EmbeddedStringReader.ReadString(1190))
+                        else if (response == EmbeddedStringReader.ReadString(1190))
                         {
-                            result2 = EmbeddedStringReader.ReadString(1190);
+                            result = EmbeddedStringReader.ReadString(1190);
                         }
-                        else if (response2 == EmbeddedStringReader.ReadString(675))
+                        else if (response == EmbeddedStringReader.ReadString(675))
                         {
-                            result2 = EmbeddedStringReader.ReadString(675);
+                            result = EmbeddedStringReader.ReadString(675);
                         }
                     }
                     else
                     {
-                        result2 = EmbeddedStringReader.ReadString(1345);
+                        result = EmbeddedStringReader.ReadString(1345);
                     }
                     SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(1207));
-                    return result2;
+                    return result;
                 }
-                catch (Exception ex8)
+                catch (Exception ex)
                 {
-                    string msgErr8 = string.Format(EmbeddedStringReader.ReadString(524), ex8);
-                    SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr8 + EmbeddedStringReader.ReadString(1350));
+                    string msgErr = string.Format(EmbeddedStringReader.ReadString(524), ex);
+                    SystemInfoProbe.AppendLogLine(EmbeddedStringReader.ReadString(565) + msgErr + EmbeddedStringReader.ReadString(1350));
                     return EmbeddedStringReader.ReadString(1377);
                 }
             }
